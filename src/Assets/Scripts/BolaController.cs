@@ -5,6 +5,11 @@ public partial class BolaController : MonoBehaviour
 {
     public float velocidade = 5f;
     public float limiteHorizontal = 12f;
+    public Rigidbody2D meuRB;
+    public Transform transformCamera;
+    public AudioClip Boing;
+    bool jogoIniciado;
+    Vector2 minhaVelocidade;
 
     // Start is called before the first frame update
     void Start()

@@ -6,6 +6,11 @@ public partial class RaqueteController : MonoBehaviour
 
     public float limitePostivo = 3.5f;
     public float limiteNegativo = -3.5f;
+    public bool player1;
+    public bool automatico;
+    public Transform transformBola;
+    Vector3 minhaPosicao;
+    float meuY;
 
 
     // Start is called before the first frame update

@@ -1,0 +1,9 @@
+// A stand-in for Unity's SceneManager.
+namespace UnityEngine.SceneManagement;
+
+public static class SceneManager
+{
+    public static string requestedScene;
+
+    public static void LoadScene(string sceneName) => requestedScene = sceneName;
+}
