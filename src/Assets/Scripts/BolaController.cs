@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class BolaController : MonoBehaviour
+public class BolaController : MonoBehaviour
 {
     public float velocidade = 5f;
     public float limiteHorizontal = 12f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class RaqueteController : MonoBehaviour
+public class RaqueteController : MonoBehaviour
 {
     public float velocidade = 5f;
 
